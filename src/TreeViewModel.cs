@@ -1,0 +1,72 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+
+namespace TreeNavigator_115879
+{
+    public class TreeModel : INotifyPropertyChanged
+    {
+        private string header;
+        public TreeModel()
+        {
+            // Created here so children can be added without a null check.
+            SubPages = new ObservableCollection<TreeModel>();
+        }
+        public string Title
+        {
+            get { return header; }
+            set { header = value;this.OnPropertyChanged("Header"); }
+        }
+        private ObservableCollection<TreeModel> models;
+        public ObservableCollection<TreeModel> SubPages
+        {
+            get { return models; }
+            set { models = value; }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public void OnPropertyChanged(string name)
+        {
+            if (PropertyChanged != null)
+                this.PropertyChanged(this, new PropertyChangedEventArgs(name));
+        }
+        
+    }
+
+    public class TreeViewModel
+    {
+        List<TreeModel> models;
+        /// <summary>
+        /// A List raises no change notifications, so roots added after binding do not appear in the
+        /// tree.
+        /// </summary>
+        public List<TreeModel> SubPages
+        {
+            get { return models; }
+            set { models = value; }
+        }
+        public object SelectedItem
+        {
+            get { return myVar2; }
+            set { myVar2 = value; }
+        }
+        private object myVar2;
+        public TreeViewModel()
+        {
+            SubPages = new List<TreeModel>();
+            // Resulting tree: "WinRT (XAML)" with children "Tools" and "Accordion", followed by
+            // the leaf "Metro Studio".
+            TreeModel item = new TreeModel() { Title = "WinRT (XAML)" };
+            TreeModel item1 = new TreeModel() { Title = "Metro Studio" };
+            TreeModel item2 = new TreeModel() { Title = "Tools" };
+            TreeModel item3 = new TreeModel() { Title = "Accordion" };
+            item.SubPages.Add(item2);
+            item.SubPages.Add(item3);
+            SubPages.Add(item);
+            SubPages.Add(item1);
+            // The initial selection is "Accordion", while both buttons select "Tools".
+            SelectedItem = item3;
+        }
+    }
+}
