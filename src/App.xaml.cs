@@ -1,6 +1,5 @@
 using System;
 using Windows.UI.Xaml;
-using Syncfusion.UI.Xaml.Diagram;
 using Windows.UI.Text;
 using Windows.UI;
 using Windows.UI.Xaml.Shapes;
