@@ -6,7 +6,7 @@ namespace TreeNavigator_115879
 {
     public class TreeModel : INotifyPropertyChanged
     {
-        private string header;
+        private string title;
         public TreeModel()
         {
             // Created here so children can be added without a null check.
@@ -14,8 +14,8 @@ namespace TreeNavigator_115879
         }
         public string Title
         {
-            get { return header; }
-            set { header = value;this.OnPropertyChanged("Header"); }
+            get { return title; }
+            set { title = value;this.OnPropertyChanged("Header"); }
         }
         private ObservableCollection<TreeModel> models;
         public ObservableCollection<TreeModel> SubPages
@@ -48,10 +48,10 @@ namespace TreeNavigator_115879
         }
         public object SelectedItem
         {
-            get { return myVar2; }
-            set { myVar2 = value; }
+            get { return selectedItem; }
+            set { selectedItem = value; }
         }
-        private object myVar2;
+        private object selectedItem;
         public TreeViewModel()
         {
             SubPages = new List<TreeModel>();
