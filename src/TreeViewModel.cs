@@ -57,16 +57,16 @@ namespace TreeNavigator_115879
             SubPages = new List<TreeModel>();
             // Resulting tree: "WinRT (XAML)" with children "Tools" and "Accordion", followed by
             // the leaf "Metro Studio".
-            TreeModel item = new TreeModel() { Title = "WinRT (XAML)" };
-            TreeModel item1 = new TreeModel() { Title = "Metro Studio" };
-            TreeModel item2 = new TreeModel() { Title = "Tools" };
-            TreeModel item3 = new TreeModel() { Title = "Accordion" };
-            item.SubPages.Add(item2);
-            item.SubPages.Add(item3);
-            SubPages.Add(item);
-            SubPages.Add(item1);
+            TreeModel winRT = new TreeModel() { Title = "WinRT (XAML)" };
+            TreeModel metroStudio = new TreeModel() { Title = "Metro Studio" };
+            TreeModel tools = new TreeModel() { Title = "Tools" };
+            TreeModel accordion = new TreeModel() { Title = "Accordion" };
+            winRT.SubPages.Add(tools);
+            winRT.SubPages.Add(accordion);
+            SubPages.Add(winRT);
+            SubPages.Add(metroStudio);
             // The initial selection is "Accordion", while both buttons select "Tools".
-            SelectedItem = item3;
+            SelectedItem = accordion;
         }
     }
 }
